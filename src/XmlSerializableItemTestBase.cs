@@ -15,7 +15,7 @@ namespace SerializationHelper.NUnit
 	{
 		#region Instance variables
 
-		TypeBeingTested _t;
+		TypeBeingTested _item;
 
 		#endregion
 
@@ -38,9 +38,9 @@ namespace SerializationHelper.NUnit
 
 			// Uses the first sample file only, so at least one sample file must exist even though
 			// this test does not use the instances.
-			_t = XmlSerializableItem<TypeBeingTested>.LoadXml( InputXmlFile( 0 ) );
+			_item = XmlSerializableItem<TypeBeingTested>.LoadXml( InputXmlFile( 0 ) );
 
-			_t.Ignore( "rubbish" );
+			_item.Ignore( "rubbish" );
 
 			this.ReportEnd();
 		}
@@ -50,9 +50,9 @@ namespace SerializationHelper.NUnit
 		{
 			this.ReportStart();
 
-			Collection<TypeBeingTested> d = InstancesForSerializationTest();
+			Collection<TypeBeingTested> instances = InstancesForSerializationTest();
 			int i = 0;
-			foreach( TypeBeingTested c in d )
+			foreach( TypeBeingTested c in instances )
 			{
 				string s = File.ReadAllText( InputXmlFile( i ) );
 				TypeBeingTested c1 = XmlSerializableItem<TypeBeingTested>.FromXml( s );
@@ -102,9 +102,9 @@ namespace SerializationHelper.NUnit
 		{
 			this.ReportStart();
 
-			Collection<TypeBeingTested> d = InstancesForSerializationTest();
+			Collection<TypeBeingTested> instances = InstancesForSerializationTest();
 			int i = 0;
-			foreach( TypeBeingTested c in d )
+			foreach( TypeBeingTested c in instances )
 			{
 				TypeBeingTested c1 = XmlSerializableItem<TypeBeingTested>.LoadXml( InputXmlFile( i ) );
 
@@ -120,9 +120,9 @@ namespace SerializationHelper.NUnit
 		{
 			this.ReportStart();
 
-			Collection<TypeBeingTested> d = InstancesForSerializationTest();
+			Collection<TypeBeingTested> instances = InstancesForSerializationTest();
 			int i = 0;
-			foreach( TypeBeingTested c in d )
+			foreach( TypeBeingTested c in instances )
 			{
 				c.SaveXml( OutputXmlFile( i ) );
 
@@ -144,9 +144,9 @@ namespace SerializationHelper.NUnit
 		{
 			this.ReportStart();
 
-			Collection<TypeBeingTested> d = InstancesForSerializationTest();
+			Collection<TypeBeingTested> instances = InstancesForSerializationTest();
 			int i = 0;
-			foreach( TypeBeingTested c in d )
+			foreach( TypeBeingTested c in instances )
 			{
 				string s = c.ToXml().Replace( "<?xml version=\"1.0\" encoding=\"utf-16\"?>", "" );
 				string s1 = File.ReadAllText( InputXmlFile( i ) ).Replace( "<?xml version=\"1.0\" encoding=\"utf-16\"?>", "" );
