@@ -1,5 +1,3 @@
-using System.Xml.Serialization;
-
 namespace SerializationHelper.NUnit
 {
 	/// <summary>

@@ -10,7 +10,7 @@ namespace SerializationHelper.NUnit
 	/// Abstract test fixture class for testing concrete classes deriving from the XmlSerializableItem abstract class.
 	/// </summary>
 	/// <typeparam name="TypeBeingTested">The concrete class, deriving from XmlSerializableItem, which is to be tested.</typeparam>
-	public abstract class XmlSerializableItemTestBase<TypeBeingTested> : global::NUnit.Extensions.GenericTestFixtureBase<TypeBeingTested>
+	public abstract class XmlSerializableItemTestBase<TypeBeingTested> : GenericTestFixtureBase<TypeBeingTested>
 		where TypeBeingTested : XmlSerializableItem<TypeBeingTested>
 	{
 		#region Instance variables
@@ -88,7 +88,7 @@ namespace SerializationHelper.NUnit
 
 				// Checks only the start of the message, so extra detail appended after it does not
 				// break the test.
-				global::NUnit.Framework.StringAssert.StartsWith( msg, x.Message );
+				StringAssert.StartsWith( msg, x.Message );
 				this.ReportEnd();
 				// Rethrows so the ExpectedException attribute also sees the exception; without it
 				// the test would fail for lack of one.
